@@ -1,0 +1,3 @@
+using TabTale;
+
+public class NextButtonEnableSingal : Signal<bool> { }

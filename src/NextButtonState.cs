@@ -1,0 +1,5 @@
+public enum NextButtonState
+{
+	Normal,
+	Highlighted
+}
