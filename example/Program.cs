@@ -1,4 +1,3 @@
-// Plays the engine's and the ad service's part and prints what each script did.
 using System;
 using TabTale;
 using UnityEngine;

@@ -43,16 +43,23 @@ public class CCFrameAniamtion : MonoBehaviour
             m_Clip = m_Animation.GetClip(animation_name);
         }
         m_Frame = 0;
+        if (m_Clip == null)
+        {
+            Debug.LogError(this.name + " has no clip " + animation_name);
+            return;
+        }
 
         m_Anilength = m_Clip.length;
-        // Frames are counted at 30 per second times speed, so a 2 s clip at speed 1.5 gives 90
+        // Frames are counted at 30 per second over speed, so a 2 s clip at speed 1.5 gives 40
         // frames.
-        m_MaxFrame  = (int)(m_Anilength * 30 * speed);     //xxx:动画用30帧播放
+        m_MaxFrame  = System.Math.Max(1, (int)(m_Anilength * 30 / speed));     //xxx:动画用30帧播放
     }
     
 
     public void PlayByFrame()
     {
+        if (m_Clip == null)
+            return;
         // Past the last frame the counter wraps, e.g. 91 % 90 = 1, so the replay resumes at frame
         // 1.
         if (m_Frame > m_MaxFrame)

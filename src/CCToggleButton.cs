@@ -45,7 +45,7 @@ public class CCToggleButton : CCButton
 
     protected virtual void UpdateSprite(){
         // With either sprite unset, the picture stays as it is while isOn can still change.
-        if(onSprite==null || offSprite==null){
+        if(onSprite==null || offSprite==null || m_IconImage==null){
             return;
         }
         this.m_IconImage.sprite = this.isOn ? this.onSprite : this.offSprite;

@@ -23,7 +23,6 @@ namespace UnityEngine
 			return component;
 		}
 
-		// Calls the method, its own private one too, on each component that has one.
 		public void SendMessage(string methodName)
 		{
 			foreach (var component in components.ToArray())
@@ -37,7 +36,6 @@ namespace UnityEngine
 		public string name => gameObject.name;
 		public T GetComponent<T>() => gameObject.GetComponent<T>();
 
-		// Sets a field, private or not, as loading a scene sets a [SerializeField].
 		public void SetSerializedField(string field, object value) => GetType().GetField(field, GameObject.Any).SetValue(this, value);
 	}
 

@@ -17,7 +17,7 @@ public class JobTests
 		var player = anim.gameObject.AddComponent<CCFrameAniamtion>();
 		int finished = 0;
 		player.onFinished = () => finished++;
-		player.Init("wave", 0.1f);
+		player.Init("wave", 10);
 		for (int i = 0; i < 4; i++) player.PlayByFrame();
 		Assert.Equal((1f, 1, 4f / 3), (clip.sampledTime, finished, player.GetPercent()));
 		player.PlayByFrame();
@@ -27,6 +27,8 @@ public class JobTests
 		var error = new StringWriter();
 		Console.SetError(error);
 		new GameObject("lonely").AddComponent<CCFrameAniamtion>().gameObject.SendMessage("Start");
+		player.Init("bow");
+		player.PlayByFrame();
 		Console.SetError(stderr);
 		Assert.Contains("lonely", error.ToString());
 	}
@@ -48,6 +50,11 @@ public class JobTests
 		toggle.onSprite = null;
 		click.Invoke();
 		Assert.Equal((true, off), (toggle.isOn, image.sprite));
+		var bare = new GameObject("bare");
+		bare.AddComponent<Button>();
+		var plain = bare.AddComponent<CCToggleButton>();
+		(plain.onSprite, plain.offSprite) = (on, off);
+		bare.SendMessage("Awake");
 	}
 
 	[Fact]
