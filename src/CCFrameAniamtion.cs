@@ -33,7 +33,6 @@ public class CCFrameAniamtion : MonoBehaviour
             Debug.LogError(this.name + " doesn't containt [CCFrameAniamtion]");
             return;
         }
-        var clipCount = m_Animation.GetClipCount();
         if(string.IsNullOrEmpty(animation_name))
         {
             m_Clip = m_Animation.clip;

@@ -54,7 +54,6 @@ namespace UnityEngine
 		public AnimationClip clip;
 		public void AddClip(AnimationClip clip, string newName) => clips[newName] = clip;
 		public AnimationClip GetClip(string name) => clips.GetValueOrDefault(name);
-		public int GetClipCount() => clips.Count;
 	}
 
 	public class AnimationClip
